@@ -27,7 +27,7 @@ namespace ixtevik {
             if (!double.TryParse(strArray[0].Substring(6, 4), out third)) {
                 third = -9999.0;
             }
-            this.dLongitude = first + (second / 60.0) + (third / 360.0);
+            this.dLongitude = first + (second / 60.0) + (third / 3600.0);
             if (!double.TryParse(strArray[1].Substring(1, 2), out first)) {
                 first = -9999.0;
             }
@@ -40,9 +40,9 @@ namespace ixtevik {
             // dLatitude stays −9999 when the sign character is neither + nor −.
             this.dLatitude = -9999.0;
             if (strArray[1].Substring(0, 1) == "+") {
-                this.dLatitude = first + (second / 60.0) + (third / 360.0);
+                this.dLatitude = first + (second / 60.0) + (third / 3600.0);
             } else if (strArray[1].Substring(0, 1) == "-") {
-                this.dLatitude = -(first + (second / 60.0) + (third / 360.0));
+                this.dLatitude = -(first + (second / 60.0) + (third / 3600.0));
             }
             this.sName = strArray[2];
         }
