@@ -26,5 +26,130 @@ namespace ixtevik.Tests {
                 Assert.True(f.Count(bitmap, Color.Black) > 50000);
             }
         }
+
+        [Fact]
+        public void CityShowsItsPlaceAndDrawsItsSky() {
+            using (MainForm f = new MainForm()) {
+                Bitmap bitmapTokyo = f.Draw();
+                f.Find<ComboBox>("cboTosi").SelectedItem = "那覇";
+                Assert.Equal("26°14'", f.Find<Label>("lblHokui").Text);
+                Assert.Equal("127°41'", f.Find<Label>("lblToukei").Text);
+                f.Click("btnRefresh");
+                Assert.True(f.Differ(bitmapTokyo, f.Draw()) > 1000);
+            }
+        }
+
+        [Fact]
+        public void DateAndTimeSetTheSkyAndAWrongDateIsNotTaken() {
+            using (MainForm f = new MainForm()) {
+                f.SetMoment("2000年01月01日", "09時00分");
+                Assert.Equal(0.0, f.main.dMJD, 9);
+                Assert.Equal(f.main.cEarth.dKinten * Math.PI / 180.0, f.main.cEarth.dRevolutionAngle, 9);
+                f.Draw();
+                double dJupiter = f.main.cJupiter.dViewAngleLong;
+                f.SetMoment("2026年12月18日", "21時00分");
+                f.Draw();
+                Assert.NotEqual(dJupiter, f.main.cJupiter.dViewAngleLong);
+                // Betelgeuse stands about 42° up at azimuth 116°: in the disc north is up and
+                // east is left, and the distance from the centre grows with the zenith angle.
+                f.main.cStars.GetStar(new Point(0, 0), 10000.0, "58Alp Ori");
+                double dX = f.main.cStars.starX / 10000.0;
+                double dY = f.main.cStars.starY / 10000.0;
+                Assert.InRange(90.0 * (1.0 - Math.Sqrt(dX * dX + dY * dY)), 41.0, 44.0);
+                Assert.InRange(Math.Atan2(-dX, -dY) * 180.0 / Math.PI, 115.0, 118.0);
+                double dMJD = f.main.dMJD;
+                f.SetMoment("2026年02月30日", "21時00分");
+                Assert.Equal(dMJD, f.main.dMJD);
+            }
+        }
+
+        [Fact]
+        public void StepButtonsMoveTheMoment() {
+            using (MainForm f = new MainForm()) {
+                f.SetMoment("2026年01月31日", "12時00分");
+                string[,] asSteps = {
+                    { "btnNextMonth", "2026年02月28日", "12時00分" },
+                    { "btnPrevMonth", "2026年01月28日", "12時00分" },
+                    { "btnNextWeek", "2026年02月04日", "12時00分" },
+                    { "btnPrevWeek", "2026年01月28日", "12時00分" },
+                    { "btnNextDay", "2026年01月29日", "12時00分" },
+                    { "btnPrevDay", "2026年01月28日", "12時00分" },
+                    { "btnNextHour", "2026年01月28日", "13時00分" },
+                    { "btnPrevHour", "2026年01月28日", "12時00分" },
+                };
+                for (int i = 0; i < asSteps.GetLength(0); i++) {
+                    double dMJD = f.main.dMJD;
+                    f.Click(asSteps[i, 0]);
+                    Assert.Equal(asSteps[i, 1], f.Find<MaskedTextBox>("txtDate").Text);
+                    Assert.Equal(asSteps[i, 2], f.Find<MaskedTextBox>("txtTime").Text);
+                    Assert.NotEqual(dMJD, f.main.dMJD);
+                }
+            }
+        }
+
+        [Fact]
+        public void SouthViewDrawsTheHalfSkyAboveTheHorizon() {
+            using (MainForm f = new MainForm()) {
+                f.Find<ComboBox>("cboViewMode").SelectedItem = "南";
+                f.Click("btnRefresh");
+                Bitmap bitmap = f.Draw();
+                int nHorizon = bitmap.Height * 3 / 4;
+                Rectangle rectBelow = new Rectangle(0, nHorizon + 2, bitmap.Width, bitmap.Height - nHorizon - 2);
+                Assert.Equal(0, f.Count(bitmap.Clone(rectBelow, bitmap.PixelFormat), Color.Black));
+                Assert.True(f.Count(bitmap, Color.Black) > 20000);
+            }
+        }
+
+        [Fact]
+        public void LayerCheckBoxesTakeTheirColoursOut() {
+            using (MainForm f = new MainForm()) {
+                object[,] aoLayers = {
+                    { "chkKeii", Color.DarkBlue, Color.DarkBlue },
+                    { "chkSekidou", Color.DarkRed, Color.DarkOliveGreen },
+                    { "chkName", Color.DarkGreen, Color.DarkGreen },
+                    { "chkLine", Color.DarkMagenta, Color.DarkMagenta },
+                };
+                for (int i = 0; i < aoLayers.GetLength(0); i++) {
+                    Bitmap bitmap = f.Draw();
+                    f.Find<CheckBox>((string) aoLayers[i, 0]).Checked = false;
+                    f.Click("btnRefresh");
+                    for (int j = 1; j <= 2; j++) {
+                        Color color = (Color) aoLayers[i, j];
+                        Assert.True(f.Count(f.Draw(), color) < f.Count(bitmap, color), color.Name);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void SharewareButtonsSayTheFeatureIsNotInThisVersion() {
+            using (MainForm f = new MainForm()) {
+                string[,] asButtons = {
+                    { "btnStarExp", "星座出没時間表" },
+                    { "btnPlanetExp", "惑星出没時間表" },
+                    { "btnMoonExp", "月出没時間表" },
+                    { "btnPlanetsView", "太陽系ビュー" },
+                    { "btnPlanetMove", "惑星の動き" },
+                };
+                for (int i = 0; i < asButtons.GetLength(0); i++) {
+                    Assert.Equal(asButtons[i, 1] + "は、シェアウエア版の機能です。", f.ClickAndReadMessage(asButtons[i, 0]));
+                }
+            }
+        }
+
+        [Fact]
+        public void ResizedWindowIsDrawnAtItsNewSize() {
+            using (MainForm f = new MainForm()) {
+                f.main.WindowState = FormWindowState.Normal;
+                f.main.ClientSize = new Size(787, 497);
+                Application.DoEvents();
+                int nBlack = f.Count(f.Draw(), Color.Black);
+                f.main.ClientSize = new Size(1000, 700);
+                Application.DoEvents();
+                Bitmap bitmap = f.Draw();
+                Assert.True(bitmap.Height > 444 + 100);
+                Assert.True(f.Count(bitmap, Color.Black) > nBlack * 3 / 2);
+            }
+        }
     }
 }
