@@ -1,6 +1,6 @@
 /*
  * Parses one line of stars2.csv: "name,right ascension in hours,declination in degrees,magnitude",
- * for example "Betelgeuse,5.9195,7.4071,0.50". The name is kept untrimmed, as CName keeps its
+ * for example "58Alp Ori,5.9195,7.4069,0.50". The name is kept untrimmed, as CName keeps its
  * own; CStars compares it trimmed.
  */
 namespace ixtevik {

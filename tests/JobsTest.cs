@@ -113,9 +113,10 @@ namespace ixtevik.Tests {
                     Bitmap bitmap = f.Draw();
                     f.Find<CheckBox>((string) aoLayers[i, 0]).Checked = false;
                     f.Click("btnRefresh");
+                    Bitmap bitmapWithout = f.Draw();
                     for (int j = 1; j <= 2; j++) {
                         Color color = (Color) aoLayers[i, j];
-                        Assert.True(f.Count(f.Draw(), color) < f.Count(bitmap, color), color.Name);
+                        Assert.True(f.Count(bitmapWithout, color) < f.Count(bitmap, color), color.Name);
                     }
                 }
             }
