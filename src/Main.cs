@@ -1254,7 +1254,7 @@ namespace ixtevik
 		/// *************************************************************** 
 		private void btnRefresh_Click(object sender, System.EventArgs e)
 		{
-			GetMJD("1800/01/01 21:00:00");
+			if(!GetMJD("1800/01/01 21:00:00")) return;
 			dMJDMoon = dMJD / 36525.0;
 			GetMJD("2000/01/01 09:00:00");
 			if(!GetSecondToday()) return;

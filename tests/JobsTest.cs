@@ -58,8 +58,11 @@ namespace ixtevik.Tests {
                 Assert.InRange(90.0 * (1.0 - Math.Sqrt(dX * dX + dY * dY)), 41.0, 44.0);
                 Assert.InRange(Math.Atan2(-dX, -dY) * 180.0 / Math.PI, 115.0, 118.0);
                 double dMJD = f.main.dMJD;
+                double dMoon = f.main.cMoon.dViewAngleLong;
                 f.SetMoment("2026年02月30日", "21時00分");
                 Assert.Equal(dMJD, f.main.dMJD);
+                f.Draw();
+                Assert.Equal(dMoon, f.main.cMoon.dViewAngleLong, 9);
             }
         }
 
