@@ -37,9 +37,8 @@ namespace ixtevik.Tests {
                 f.SetMoment("2026年12月18日", "21時00分");
                 CPlanet[] acPlanets = { f.main.cJupiter, f.main.cMars, f.main.cSaturn };
                 double[] adAlmanac = { 146.6, 156.9, 7.5 };
+                f.Draw();
                 for (int i = 0; i < acPlanets.Length; i++) {
-                    acPlanets[i].CalcRevolutionAngle2(f.main.dMJD);
-                    acPlanets[i].CalcAngle(f.main.cEarth);
                     double dLongitude = acPlanets[i].dViewAngleLong * 180.0 / Math.PI;
                     Assert.InRange((dLongitude + 360.0) % 360.0, adAlmanac[i] - 1.5, adAlmanac[i] + 1.5);
                 }
