@@ -73,6 +73,7 @@ namespace ixtevik
                     }
                 }
             }
+            penBlue.Dispose();
         }
 
         public void ProtRed(Graphics g, Point p, double r)

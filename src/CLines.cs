@@ -18,13 +18,13 @@ namespace ixtevik {
         /// matches and reading its fields here then throws.
         /// </summary>
         public void LoadLines(CStars cStars) {
-            StreamReader reader = File.OpenText(sStarsFileName);
-            while (!reader.EndOfStream) {
-                string line = reader.ReadLine();
-                int index = this.alLines.Add(new CLine());
-                ((CLine) this.alLines[index]).SetFromLine(line);
+            using (StreamReader reader = File.OpenText(sStarsFileName)) {
+                while (!reader.EndOfStream) {
+                    string line = reader.ReadLine();
+                    int index = this.alLines.Add(new CLine());
+                    ((CLine) this.alLines[index]).SetFromLine(line);
+                }
             }
-            reader.Close();
             for (int i = 0; i < this.alLines.Count; i++) {
                 CStar star = cStars.GetStar2(((CLine) this.alLines[i]).sName1);
                 ((CLine) this.alLines[i]).dLongitude1 = star.dLongitude;

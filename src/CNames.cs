@@ -13,13 +13,13 @@ namespace ixtevik {
         private const string sFileName = ".\\names.csv";
 
         public void LoadNames() {
-            StreamReader reader = File.OpenText(sFileName);
-            while (!reader.EndOfStream) {
-                string line = reader.ReadLine();
-                int index = this.alNames.Add(new CName());
-                ((CName) this.alNames[index]).SetFromLine(line);
+            using (StreamReader reader = File.OpenText(sFileName)) {
+                while (!reader.EndOfStream) {
+                    string line = reader.ReadLine();
+                    int index = this.alNames.Add(new CName());
+                    ((CName) this.alNames[index]).SetFromLine(line);
+                }
             }
-            reader.Close();
         }
 
         public void ProtNames(Graphics g, Point curPos, double fMaga) {
@@ -40,6 +40,7 @@ namespace ixtevik {
                     g.DrawString(sName, font, Brushes.DarkGreen, (float) x, (float) y);
                 }
             }
+            font.Dispose();
         }
     }
 }

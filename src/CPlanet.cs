@@ -98,7 +98,7 @@ namespace ixtevik {
             while (perihelion < 0.0) {
                 perihelion += 6.2831853071795862;
             }
-            double trueLongitude = Math.Atan2(orbitY, orbitX) + ((perihelion * 3.1415926535897931) / 180.0);
+            double trueLongitude = Math.Atan2(orbitY, orbitX) + perihelion;
             double node = ((((this.dShoukou + (this.dShoukou1 * dMJD)) + this.dShoukou2) - ((this.dShoukou3 * dMJD) * dMJD)) + this.dShoukou4) - (((this.dShoukou5 * dMJD) * dMJD) * dMJD);
             node = (node * 3.1415926535897931) / 180.0;
             while (node > 0.0) {
@@ -107,7 +107,7 @@ namespace ixtevik {
             while (node < 0.0) {
                 node += 6.2831853071795862;
             }
-            double argLatitude = trueLongitude - ((node * 3.1415926535897931) / 180.0);
+            double argLatitude = trueLongitude - node;
             double cosLongitude = Math.Cos(trueLongitude);
             double sinLongitude = Math.Sin(trueLongitude);
             double z = Math.Sin(argLatitude) * Math.Sin((this.dKeisha * 3.1415926535897931) / 180.0);
@@ -162,7 +162,7 @@ namespace ixtevik {
             while (perihelion < 0.0) {
                 perihelion += 6.2831853071795862;
             }
-            double meanAnomaly = this.dRevolutionAngle - ((perihelion * 3.1415926535897931) / 180.0);
+            double meanAnomaly = this.dRevolutionAngle - perihelion;
             double eccAnomaly = meanAnomaly;
             while (true) {
                 double next = eccAnomaly + ((((meanAnomaly - eccAnomaly) + (this.dRisin * Math.Sin(eccAnomaly))) / (1.0 - (this.dRisin * Math.Cos(eccAnomaly)))));
@@ -181,7 +181,7 @@ namespace ixtevik {
         public void CalcRotationAngle(double dSecond) {
             this.dRotationAngle = (-this.dRevolutionAngle * 24.0) / 6.2831853071795862;
             this.dRotationAngle -= dSecond / 3600.0;
-            if (this.dRotationAngle < 0.0) {
+            while (this.dRotationAngle < 0.0) {
                 this.dRotationAngle += 24.0;
             }
         }
@@ -192,7 +192,7 @@ namespace ixtevik {
             // A body four times farther away draws at half the radius. dDistance must be non-zero,
             // as CalcAngle leaves it.
             float size = (float) Math.Sqrt(dRatio / this.dDistance);
-            g.FillEllipse(pen2.Brush, (float) (x - (fScale * size)), (float) (y - (fScale * size)), (float) ((fScale * 2f) * size), (float) ((fScale * 2f) * size));
+            using (Brush brush2 = pen2.Brush) g.FillEllipse(brush2, (float) (x - (fScale * size)), (float) (y - (fScale * size)), (float) ((fScale * 2f) * size), (float) ((fScale * 2f) * size));
             // Points 0–4 trace the full rim on the side given by the sign of dRay, and points 5–7
             // come back along the terminator, scaled by cos dRay on the opposite side.
             Point[] points = new Point[9];
@@ -218,7 +218,9 @@ namespace ixtevik {
             points[7].Y = (int) (y - ((fScale * size) * 0.66));
             points[8].X = points[0].X;
             points[8].Y = points[0].Y;
-            g.FillPolygon(pen.Brush, points);
+            using (Brush brush = pen.Brush) g.FillPolygon(brush, points);
+            pen.Dispose();
+            pen2.Dispose();
         }
     }
 }

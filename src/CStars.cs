@@ -16,13 +16,13 @@ namespace ixtevik {
         public int starY;
 
         public void LoadStars() {
-            StreamReader reader = File.OpenText(sStarsFileName);
-            while (!reader.EndOfStream) {
-                string line = reader.ReadLine();
-                int index = this.alStars.Add(new CStar());
-                ((CStar) this.alStars[index]).SetFromLine(line);
+            using (StreamReader reader = File.OpenText(sStarsFileName)) {
+                while (!reader.EndOfStream) {
+                    string line = reader.ReadLine();
+                    int index = this.alStars.Add(new CStar());
+                    ((CStar) this.alStars[index]).SetFromLine(line);
+                }
             }
-            reader.Close();
         }
 
         public void ProtStars(Graphics g, Point curPos, double fMaga) {

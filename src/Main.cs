@@ -324,7 +324,7 @@ namespace ixtevik
 			System.Drawing.Rectangle	rectDraw				= new Rectangle(nPanelEndL, nPanelEndT, nPanelEndR-nPanelEndL, nPanelEndB-nPanelEndT);
 
 
-			g.FillRectangle(drawPenYellow.Brush,rectDraw);
+			using(Brush brush = drawPenYellow.Brush) g.FillRectangle(brush,rectDraw);
 
 			switch(cboViewMode.SelectedIndex)
 			{
@@ -387,11 +387,11 @@ namespace ixtevik
 			switch(cboViewMode.SelectedIndex)
 			{
 				case 0:
-					g.FillEllipse(drawPenBlack.Brush,
+					using(Brush brush = drawPenBlack.Brush) g.FillEllipse(brush,
 						 pc.X - nDrawLength / 2,pc.Y - nDrawLength / 2,nDrawLength,nDrawLength);
 					break;
 				default:
-					g.FillPie(drawPenBlack.Brush,
+					using(Brush brush = drawPenBlack.Brush) g.FillPie(brush,
 						 pc.X - nDrawLength / 2,pc.Y - nDrawLength / 2,nDrawLength,nDrawLength,0,-180);
 					break;
 			}
@@ -505,7 +505,7 @@ namespace ixtevik
 				dt1 = Math.Atan2(ry1,rx1);
 				dt2 = Math.Atan2(sy1,sx1);
 				dtheta = dt1 - dt2;
-				if(dtheta > Math.PI) dtheta = -dtheta;
+				if(Math.Abs(dtheta) > Math.PI) dtheta = -dtheta;
 				dItheta = Math.Cos(dtheta);
 				drawMoon[0].X = (int)ViewX;
 				drawMoon[0].Y = (int)(ViewY - 4 * 2);
@@ -526,8 +526,9 @@ namespace ixtevik
 				drawMoon[8].X = drawMoon[0].X;
 				drawMoon[8].Y = drawMoon[0].Y;
 
-				g.FillEllipse(drawPErase.Brush,(float)(ViewX - 4 * 2),(float)(ViewY - 4 * 2),(float)(4 * 4),(float)(4 * 4));
+				using(Brush brush = drawPErase.Brush) g.FillEllipse(brush,(float)(ViewX - 4 * 2),(float)(ViewY - 4 * 2),(float)(4 * 4),(float)(4 * 4));
 				g.FillPolygon(System.Drawing.Brushes.LightGray,drawMoon);
+				drawPErase.Dispose();
 			}
 
 
@@ -667,6 +668,11 @@ namespace ixtevik
 
 				g.FillEllipse(System.Drawing.Brushes.Gray,(float)(ViewX - 1.0 * 2),(float)(ViewY - 1.0 * 2),(float)(2.5 * 2),(float)(2.5 * 2));
 			}
+			drawStringFontNur8.Dispose();
+			drawStringFontNur6.Dispose();
+			drawPenYellow.Dispose();
+			drawPenBlack.Dispose();
+			region.Dispose();
 		}
 
 

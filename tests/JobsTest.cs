@@ -63,6 +63,20 @@ namespace ixtevik.Tests {
                 Assert.Equal(dMJD, f.main.dMJD);
                 f.Draw();
                 Assert.Equal(dMoon, f.main.cMoon.dViewAngleLong, 9);
+                // The almanac puts the Moon 3.9° north of the ecliptic then.
+                Assert.InRange(f.main.cMoon.dViewAngleLati * 180.0 / Math.PI, 2.4, 5.4);
+                // On 2026年06月25日 the Moon, past its first quarter, is lit on its west side: the
+                // right of the disc.
+                f.SetMoment("2026年06月25日", "21時00分");
+                Bitmap bitmap = f.Draw();
+                f.main.cEarth.GetAbs3DPosY(f.main.cMoon.dViewAngleLong * 12.0 / Math.PI, f.main.cMoon.dViewAngleLati * 180.0 / Math.PI);
+                f.main.cEarth.GetView3DPos();
+                double dRadius = (Math.Min(bitmap.Width, bitmap.Height) - 40) / 2.0;
+                int nX = (int) (bitmap.Width / 2 + f.main.cEarth.dViewX * dRadius);
+                int nY = (int) (bitmap.Height / 2 + f.main.cEarth.dViewY * dRadius);
+                Bitmap bitmapWest = bitmap.Clone(new Rectangle(nX + 1, nY - 4, 5, 9), bitmap.PixelFormat);
+                Bitmap bitmapEast = bitmap.Clone(new Rectangle(nX - 5, nY - 4, 5, 9), bitmap.PixelFormat);
+                Assert.True(f.Count(bitmapWest, Color.LightGray) > f.Count(bitmapEast, Color.LightGray));
             }
         }
 
