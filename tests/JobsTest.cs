@@ -63,7 +63,7 @@ namespace ixtevik.Tests {
                 Assert.Equal(dMJD, f.main.dMJD);
                 f.Draw();
                 Assert.Equal(dMoon, f.main.cMoon.dViewAngleLong, 9);
-                // The almanac puts the Moon 3.9° north of the ecliptic then.
+                // For 2026年12月18日 21時00分 an almanac puts the Moon 3.9° north of the ecliptic.
                 Assert.InRange(f.main.cMoon.dViewAngleLati * 180.0 / Math.PI, 2.4, 5.4);
                 // On 2026年06月25日 the Moon, past its first quarter, is lit on its west side: the
                 // right of the disc.
