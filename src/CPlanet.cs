@@ -51,20 +51,20 @@ namespace ixtevik {
             // For dRisin = 0 and dRsinnAngle = θ it is (cos θ, sin θ), a unit circle.
             double orbitX = Math.Cos(cEarth.dRsinnAngle) - cEarth.dRisin;
             double orbitY = Math.Sin(cEarth.dRsinnAngle) * Math.Sqrt(1.0 - (cEarth.dRisin * cEarth.dRisin));
-            double trueLongitude = Math.Atan2(orbitY, orbitX) + ((cEarth.dKinnichi * 3.1415926535897931) / 180.0);
-            double argLatitude = trueLongitude - ((cEarth.dShoukou * 3.1415926535897931) / 180.0);
+            double trueLongitude = Math.Atan2(orbitY, orbitX) + ((cEarth.dKinnichi * Math.PI) / 180.0);
+            double argLatitude = trueLongitude - ((cEarth.dShoukou * Math.PI) / 180.0);
             double orbitRadius = Math.Sqrt((orbitX * orbitX) + (orbitY * orbitY));
             double earthX = (orbitRadius * cEarth.dRadius) * Math.Cos(trueLongitude);
             double earthY = (orbitRadius * cEarth.dRadius) * Math.Sin(trueLongitude);
-            double earthZ = ((orbitRadius * cEarth.dRadius) * Math.Sin(argLatitude)) * Math.Sin((cEarth.dKeisha * 3.1415926535897931) / 180.0);
+            double earthZ = ((orbitRadius * cEarth.dRadius) * Math.Sin(argLatitude)) * Math.Sin((cEarth.dKeisha * Math.PI) / 180.0);
             orbitX = Math.Cos(this.dRsinnAngle) - this.dRisin;
             orbitY = Math.Sin(this.dRsinnAngle) * Math.Sqrt(1.0 - (this.dRisin * this.dRisin));
-            trueLongitude = Math.Atan2(orbitY, orbitX) + ((this.dKinnichi * 3.1415926535897931) / 180.0);
-            argLatitude = trueLongitude - ((this.dShoukou * 3.1415926535897931) / 180.0);
+            trueLongitude = Math.Atan2(orbitY, orbitX) + ((this.dKinnichi * Math.PI) / 180.0);
+            argLatitude = trueLongitude - ((this.dShoukou * Math.PI) / 180.0);
             orbitRadius = Math.Sqrt((orbitX * orbitX) + (orbitY * orbitY));
             double planetX = (orbitRadius * this.dRadius) * Math.Cos(trueLongitude);
             double planetY = (orbitRadius * this.dRadius) * Math.Sin(trueLongitude);
-            double planetZ = ((orbitRadius * this.dRadius) * Math.Sin(argLatitude)) * Math.Sin((this.dKeisha * 3.1415926535897931) / 180.0);
+            double planetZ = ((orbitRadius * this.dRadius) * Math.Sin(argLatitude)) * Math.Sin((this.dKeisha * Math.PI) / 180.0);
             double dx = planetX - earthX;
             double dy = planetY - earthY;
             double dz = planetZ - earthZ;
@@ -89,28 +89,28 @@ namespace ixtevik {
             double orbitX = Math.Cos(this.dRsinnAngle) - this.dRisin;
             double orbitY = Math.Sin(this.dRsinnAngle) * Math.Sqrt(1.0 - (this.dRisin * this.dRisin));
             double perihelion = ((((this.dKinnichi + (this.dKinnichi1 * dMJD)) + this.dKinnichi2) - ((this.dKinnichi3 * dMJD) * dMJD)) + this.dKinnichi4) - (((this.dKinnichi5 * dMJD) * dMJD) * dMJD);
-            perihelion = (perihelion * 3.1415926535897931) / 180.0;
+            perihelion = (perihelion * Math.PI) / 180.0;
             // The two loops bring the value into [0, 2π). For example, 7.0 becomes 0.717, then
             // −5.566, then 0.717.
             while (perihelion > 0.0) {
-                perihelion -= 6.2831853071795862;
+                perihelion -= 2 * Math.PI;
             }
             while (perihelion < 0.0) {
-                perihelion += 6.2831853071795862;
+                perihelion += 2 * Math.PI;
             }
             double trueLongitude = Math.Atan2(orbitY, orbitX) + perihelion;
             double node = ((((this.dShoukou + (this.dShoukou1 * dMJD)) + this.dShoukou2) - ((this.dShoukou3 * dMJD) * dMJD)) + this.dShoukou4) - (((this.dShoukou5 * dMJD) * dMJD) * dMJD);
-            node = (node * 3.1415926535897931) / 180.0;
+            node = (node * Math.PI) / 180.0;
             while (node > 0.0) {
-                node -= 6.2831853071795862;
+                node -= 2 * Math.PI;
             }
             while (node < 0.0) {
-                node += 6.2831853071795862;
+                node += 2 * Math.PI;
             }
             double argLatitude = trueLongitude - node;
             double cosLongitude = Math.Cos(trueLongitude);
             double sinLongitude = Math.Sin(trueLongitude);
-            double z = Math.Sin(argLatitude) * Math.Sin((this.dKeisha * 3.1415926535897931) / 180.0);
+            double z = Math.Sin(argLatitude) * Math.Sin((this.dKeisha * Math.PI) / 180.0);
             // atan2 wraps trueLongitude into (−π, π]. The square root below is always 1, so the
             // latitude is atan2(z, 1).
             this.dViewAngleLong = Math.Atan2(sinLongitude, cosLongitude);
@@ -118,22 +118,22 @@ namespace ixtevik {
         }
 
         public void CalcRevolutionAngle2(double dMJD) {
-            double meanMotion = 6.2831853071795862 / this.dRevolutionCycle;
-            this.dRevolutionAngle = ((this.dKinten * 3.1415926535897931) / 180.0) + (meanMotion * dMJD);
+            double meanMotion = 2 * Math.PI / this.dRevolutionCycle;
+            this.dRevolutionAngle = ((this.dKinten * Math.PI) / 180.0) + (meanMotion * dMJD);
             // Subtracting 2π until the value is not positive, then adding 2π once, leaves it in
             // (0, 2π] for any start above −2π.
             while (this.dRevolutionAngle > 0.0) {
-                this.dRevolutionAngle -= 6.2831853071795862;
+                this.dRevolutionAngle -= 2 * Math.PI;
             }
-            this.dRevolutionAngle += 6.2831853071795862;
-            double meanAnomaly = this.dRevolutionAngle - ((this.dKinnichi * 3.1415926535897931) / 180.0);
+            this.dRevolutionAngle += 2 * Math.PI;
+            double meanAnomaly = this.dRevolutionAngle - ((this.dKinnichi * Math.PI) / 180.0);
             double eccAnomaly = meanAnomaly;
             // This applies Newton's method to M = E − dRisin·sin E, starting at E = M. There is no
             // iteration cap; the loop ends only when a step is below 1e-7. With dRisin = 0.1 and M
             // = 1.0, E goes 1.0 → 1.0890 → 1.0886.
             while (true) {
                 double next = eccAnomaly + ((((meanAnomaly - eccAnomaly) + (this.dRisin * Math.Sin(eccAnomaly))) / (1.0 - (this.dRisin * Math.Cos(eccAnomaly)))));
-                if (Math.Abs((double) (next - eccAnomaly)) < 1E-07) {
+                if (Math.Abs(next - eccAnomaly) < 1E-07) {
                     this.dRsinnAngle = next;
                     return;
                 }
@@ -146,27 +146,27 @@ namespace ixtevik {
         /// polynomials in dMJD and the angle is wrapped into [0, 2π).
         /// </summary>
         public void CalcRevolutionAngleMoon(double dMJD) {
-            double meanMotion = 6.2831853071795862 / this.dRevolutionCycle;
-            this.dRevolutionAngle = ((this.dKinten + ((this.dKinten1 * dMJD) + this.dKinten2) - ((this.dKinten3 * dMJD) * dMJD) + this.dKinten4) - (((this.dKinten5 * dMJD) * dMJD) * dMJD)) * 3.1415926535897931 / 180.0;
+            double meanMotion = 2 * Math.PI / this.dRevolutionCycle;
+            this.dRevolutionAngle = ((this.dKinten + ((this.dKinten1 * dMJD) + this.dKinten2) - ((this.dKinten3 * dMJD) * dMJD) + this.dKinten4) - (((this.dKinten5 * dMJD) * dMJD) * dMJD)) * Math.PI / 180.0;
             this.dRevolutionAngle += meanMotion * dMJD;
             while (this.dRevolutionAngle > 0.0) {
-                this.dRevolutionAngle -= 6.2831853071795862;
+                this.dRevolutionAngle -= 2 * Math.PI;
             }
             while (this.dRevolutionAngle < 0.0) {
-                this.dRevolutionAngle += 6.2831853071795862;
+                this.dRevolutionAngle += 2 * Math.PI;
             }
-            double perihelion = ((this.dKinnichi + ((this.dKinnichi1 * dMJD) + this.dKinnichi2) - ((this.dKinnichi3 * dMJD) * dMJD) + this.dKinnichi4) - (((this.dKinnichi5 * dMJD) * dMJD) * dMJD)) * 3.1415926535897931 / 180.0;
+            double perihelion = ((this.dKinnichi + ((this.dKinnichi1 * dMJD) + this.dKinnichi2) - ((this.dKinnichi3 * dMJD) * dMJD) + this.dKinnichi4) - (((this.dKinnichi5 * dMJD) * dMJD) * dMJD)) * Math.PI / 180.0;
             while (perihelion > 0.0) {
-                perihelion -= 6.2831853071795862;
+                perihelion -= 2 * Math.PI;
             }
             while (perihelion < 0.0) {
-                perihelion += 6.2831853071795862;
+                perihelion += 2 * Math.PI;
             }
             double meanAnomaly = this.dRevolutionAngle - perihelion;
             double eccAnomaly = meanAnomaly;
             while (true) {
                 double next = eccAnomaly + ((((meanAnomaly - eccAnomaly) + (this.dRisin * Math.Sin(eccAnomaly))) / (1.0 - (this.dRisin * Math.Cos(eccAnomaly)))));
-                if (Math.Abs((double) (next - eccAnomaly)) < 1E-07) {
+                if (Math.Abs(next - eccAnomaly) < 1E-07) {
                     this.dRsinnAngle = next;
                     return;
                 }
@@ -179,7 +179,7 @@ namespace ixtevik {
         /// 1 = −13, which is stored as 11.
         /// </summary>
         public void CalcRotationAngle(double dSecond) {
-            this.dRotationAngle = (-this.dRevolutionAngle * 24.0) / 6.2831853071795862;
+            this.dRotationAngle = (-this.dRevolutionAngle * 24.0) / (2 * Math.PI);
             this.dRotationAngle -= dSecond / 3600.0;
             while (this.dRotationAngle < 0.0) {
                 this.dRotationAngle += 24.0;
@@ -192,7 +192,7 @@ namespace ixtevik {
             // A body four times farther away draws at half the radius. dDistance must be non-zero,
             // as CalcAngle leaves it.
             float size = (float) Math.Sqrt(dRatio / this.dDistance);
-            using (Brush brush2 = pen2.Brush) g.FillEllipse(brush2, (float) (x - (fScale * size)), (float) (y - (fScale * size)), (float) ((fScale * 2f) * size), (float) ((fScale * 2f) * size));
+            using (Brush brush2 = pen2.Brush) g.FillEllipse(brush2, x - (fScale * size), y - (fScale * size), (fScale * 2f) * size, (fScale * 2f) * size);
             // Points 0–4 trace the full rim on the side given by the sign of dRay, and points 5–7
             // come back along the terminator, scaled by cos dRay on the opposite side.
             Point[] points = new Point[9];
@@ -201,7 +201,7 @@ namespace ixtevik {
             points[0].Y = (int) (y - (fScale * size));
             points[1].X = (int) (x + ((((fScale * size) * 0.66) * Math.Sign(this.dRay))));
             points[1].Y = (int) (y - ((fScale * size) * 0.66));
-            points[2].X = (int) (x + ((double) (fScale * size) * (double) Math.Sign(this.dRay)));
+            points[2].X = (int) (x + ((double) (fScale * size) * Math.Sign(this.dRay)));
             points[2].Y = (int) y;
             points[3].X = (int) (x + ((((fScale * size) * 0.66) * Math.Sign(this.dRay))));
             points[3].Y = (int) (y + ((fScale * size) * 0.66));
@@ -212,7 +212,7 @@ namespace ixtevik {
             // every X collapses to x.
             points[5].X = (int) (x + (((((fScale * size) * 0.66) * Math.Sign(-this.dRay)) * cosRay)));
             points[5].Y = (int) (y + ((fScale * size) * 0.66));
-            points[6].X = (int) (x + (((double) (fScale * size) * (double) Math.Sign(-this.dRay)) * cosRay));
+            points[6].X = (int) (x + (((double) (fScale * size) * Math.Sign(-this.dRay)) * cosRay));
             points[6].Y = (int) y;
             points[7].X = (int) (x + (((((fScale * size) * 0.66) * Math.Sign(-this.dRay)) * cosRay)));
             points[7].Y = (int) (y - ((fScale * size) * 0.66));
