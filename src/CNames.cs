@@ -37,7 +37,7 @@ namespace ixtevik {
                     y = ((int) (base.dViewY * fMaga)) + curPos.Y;
                     // The label's top-left corner sits on the projected point, so the text extends
                     // right and down.
-                    g.DrawString(sName, font, Brushes.DarkGreen, (float) x, (float) y);
+                    g.DrawString(sName, font, Brushes.DarkGreen, x, y);
                 }
             }
             font.Dispose();

@@ -39,20 +39,20 @@ namespace ixtevik
           dRotate = d;
       }
 
-      public void GetAbs3DPos(double dLongtiude, double dLatitude)
+      public void GetAbs3DPos(double dLongitude, double dLatitude)
       {
-          dAbsX = -Math.Sin(dLongtiude / 12 * Math.PI) * Math.Cos(dLatitude / 180 * Math.PI);
+          dAbsX = -Math.Sin(dLongitude / 12 * Math.PI) * Math.Cos(dLatitude / 180 * Math.PI);
           dAbsY =  Math.Sin(-dLatitude / 180 * Math.PI);
-          dAbsZ = -Math.Cos(dLongtiude / 12 * Math.PI) * Math.Cos(dLatitude / 180 * Math.PI); // Zが近く来るように
+          dAbsZ = -Math.Cos(dLongitude / 12 * Math.PI) * Math.Cos(dLatitude / 180 * Math.PI); // Zが近く来るように
       }
 
-      public void GetAbs3DPosY(double dLongtiude, double dLatitude)
+      public void GetAbs3DPosY(double dLongitude, double dLatitude)
       {
           double dTmpDeg;
-          dTmpDeg = Math.Sin(dLongtiude / 12 * Math.PI) * 23.44; // 年変
-          dAbsX = -Math.Sin(dLongtiude / 12 * Math.PI) * Math.Cos((dLatitude + dTmpDeg) / 180 * Math.PI);
+          dTmpDeg = Math.Sin(dLongitude / 12 * Math.PI) * 23.44; // 年変
+          dAbsX = -Math.Sin(dLongitude / 12 * Math.PI) * Math.Cos((dLatitude + dTmpDeg) / 180 * Math.PI);
           dAbsY = Math.Sin(-(dLatitude + dTmpDeg) / 180 * Math.PI);
-          dAbsZ = -Math.Cos(dLongtiude / 12 * Math.PI) * Math.Cos((dLatitude + dTmpDeg) / 180 * Math.PI); // Zが近く来るように
+          dAbsZ = -Math.Cos(dLongitude / 12 * Math.PI) * Math.Cos((dLatitude + dTmpDeg) / 180 * Math.PI); // Zが近く来るように
       }
 
       public void GetView3DPos()

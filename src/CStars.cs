@@ -27,9 +27,8 @@ namespace ixtevik {
 
         public void ProtStars(Graphics g, Point curPos, double fMaga) {
             for (int i = 0; i < this.alStars.Count; i++) {
-                double dLongitude;
                 double dLatitude = ((CStar) this.alStars[i]).dLatitude;
-                dLongitude = ((CStar) this.alStars[i]).dLongitude;
+                double dLongitude = ((CStar) this.alStars[i]).dLongitude;
                 double dGrade = ((CStar) this.alStars[i]).dGrade;
                 base.GetAbs3DPos(dLongitude, dLatitude);
                 base.GetView3DPos();
@@ -65,9 +64,8 @@ namespace ixtevik {
                 this.starX = -9999;
                 this.starY = -9999;
                 if (((CStar) this.alStars[i]).sName.Trim() == s.Trim()) {
-                    double dLongitude;
                     double dLatitude = ((CStar) this.alStars[i]).dLatitude;
-                    dLongitude = ((CStar) this.alStars[i]).dLongitude;
+                    double dLongitude = ((CStar) this.alStars[i]).dLongitude;
                     base.GetAbs3DPos(dLongitude, dLatitude);
                     base.GetView3DPos();
                     this.starX = ((int) (base.dViewX * fMaga)) + curPos.X;
@@ -81,14 +79,12 @@ namespace ixtevik {
         /// Returns null when no name matches, and a null s throws on Trim.
         /// </summary>
         public CStar GetStar2(string s) {
-            CStar star = null;
             for (int i = 0; i < this.alStars.Count; i++) {
                 if (((CStar) this.alStars[i]).sName.Trim() == s.Trim()) {
-                    star = (CStar) this.alStars[i];
-                    return star;
+                    return (CStar) this.alStars[i];
                 }
             }
-            return star;
+            return null;
         }
     }
 }
