@@ -314,17 +314,14 @@ namespace ixtevik
 			int							nPanelEndB	= panelStars.Height;
 			int							nDrawLength;
 			Point						pc			= new Point();
-			byte						uR;
-			byte						uG;
-			byte						uB;
-			System.Drawing.Font			drawStringFontNur8		= new System.Drawing.Font("ＭＳ ゴシック",10);
-			System.Drawing.Font			drawStringFontNur6		= new System.Drawing.Font("ＭＳ ゴシック",8);
-			System.Drawing.Pen			drawPenYellow			= new Pen(Color.DarkBlue);
+			System.Drawing.Font			drawStringFont10		= new System.Drawing.Font("ＭＳ ゴシック",10);
+			System.Drawing.Font			drawStringFont8			= new System.Drawing.Font("ＭＳ ゴシック",8);
+			System.Drawing.Pen			drawPenBlue				= new Pen(Color.DarkBlue);
 			System.Drawing.Pen			drawPenBlack;
 			System.Drawing.Rectangle	rectDraw				= new Rectangle(nPanelEndL, nPanelEndT, nPanelEndR-nPanelEndL, nPanelEndB-nPanelEndT);
 
 
-			using(Brush brush = drawPenYellow.Brush) g.FillRectangle(brush,rectDraw);
+			using(Brush brush = drawPenBlue.Brush) g.FillRectangle(brush,rectDraw);
 
 			switch(cboViewMode.SelectedIndex)
 			{
@@ -351,39 +348,36 @@ namespace ixtevik
 			switch(cboViewMode.SelectedIndex)
 			{
 				case 0:
-					g.DrawString("東",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength / 2.0 - 18.0),(float)(pc.Y-8.0));
-					g.DrawString("西",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength / 2.0 + 4.0),(float)(pc.Y-8.0));
-					g.DrawString("南",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y + nDrawLength / 2.0 + 4.0));
-					g.DrawString("北",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y - nDrawLength / 2.0 - 18.0));
+					g.DrawString("東",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength / 2.0 - 18.0),(float)(pc.Y-8.0));
+					g.DrawString("西",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength / 2.0 + 4.0),(float)(pc.Y-8.0));
+					g.DrawString("南",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y + nDrawLength / 2.0 + 4.0));
+					g.DrawString("北",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y - nDrawLength / 2.0 - 18.0));
 					break;
 				case 1:
-					g.DrawString("東",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
-					g.DrawString("南",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
-					g.DrawString("北",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("東",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
+					g.DrawString("南",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("北",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
 					break;
 				case 2:
-					g.DrawString("西",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
-					g.DrawString("北",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
-					g.DrawString("南",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("西",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
+					g.DrawString("北",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("南",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
 					break;
 				case 3:
-					g.DrawString("南",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
-					g.DrawString("西",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
-					g.DrawString("東",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("南",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
+					g.DrawString("西",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("東",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
 					break;
 				case 4:
-					g.DrawString("北",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
-					g.DrawString("東",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
-					g.DrawString("西",drawStringFontNur8,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("北",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X-8.0),(float)(pc.Y+4.0));
+					g.DrawString("東",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X + nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
+					g.DrawString("西",drawStringFont10,System.Drawing.Brushes.Yellow,(float)(pc.X - nDrawLength/2.0-8.0),(float)(pc.Y+4.0));
 					break;
 			}
 
 			SetViewPoint();
 
-			uR = 0;
-			uG = 0;
-			uB = 0;
-			drawPenBlack = new Pen(Color.FromArgb(uR,uG,uB));
+			drawPenBlack = new Pen(Color.FromArgb(0,0,0));
 			switch(cboViewMode.SelectedIndex)
 			{
 				case 0:
@@ -433,23 +427,17 @@ namespace ixtevik
 			
 			float	ViewX;
 			float	ViewY;
-			double	dAngle1;
-			double	dAngle2;
 			double	dRightAscension;
 			double	dDeclination;
 			double	dSunAscension;
-			dAngle1 = cEarth.dRevolutionAngle - Math.PI;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dDeclination = 0;
-			dSunAscension = dRightAscension;
-			cEarth.GetAbs3DPosY(dAngle2, 0);
+			dSunAscension = (cEarth.dRevolutionAngle - Math.PI) * 12.0 / Math.PI;
+			cEarth.GetAbs3DPosY(dSunAscension, 0);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
 			ViewY = (float)(pc.Y + cEarth.dViewY * nDrawLength / 2.0);
 			if(cEarth.dViewZ >= 0)
 			{
-				g.DrawString("太陽",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY - 10.0 * 2));
+				g.DrawString("太陽",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY - 10.0 * 2));
 				g.FillEllipse(System.Drawing.Brushes.Yellow,(float)(ViewX - 4.0 * 2),(float)(ViewY - 4.0 * 2),(float)(4.0 * 4),(float)(4.0 * 4));
 			}
 
@@ -472,12 +460,8 @@ namespace ixtevik
 			cPluto.CalcAngle(cEarth);
 			cMoon.CalcAngleMoon(dMJDMoon);
 
-			dAngle1 = cMoon.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cMoon.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cMoon.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cMoon.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
@@ -496,7 +480,7 @@ namespace ixtevik
 				System.Drawing.Pen		drawPErase			= new Pen(Color.FromArgb(32,32,32));
 				System.Drawing.Point[]	drawMoon			= new System.Drawing.Point[9];
 
-				g.DrawString("月",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,
+				g.DrawString("月",drawStringFont8,System.Drawing.Brushes.DarkOrange,
 							(float)(ViewX - 4.0),(float)(ViewY + 8.0));
 				rx1 = Math.Cos(dRightAscension * Math.PI / 12);
 				ry1 = Math.Sin(dRightAscension * Math.PI / 12);
@@ -526,18 +510,14 @@ namespace ixtevik
 				drawMoon[8].X = drawMoon[0].X;
 				drawMoon[8].Y = drawMoon[0].Y;
 
-				using(Brush brush = drawPErase.Brush) g.FillEllipse(brush,(float)(ViewX - 4 * 2),(float)(ViewY - 4 * 2),(float)(4 * 4),(float)(4 * 4));
+				using(Brush brush = drawPErase.Brush) g.FillEllipse(brush,ViewX - 4 * 2,ViewY - 4 * 2,4 * 4,4 * 4);
 				g.FillPolygon(System.Drawing.Brushes.LightGray,drawMoon);
 				drawPErase.Dispose();
 			}
 
 
-			dAngle1 = cMercury.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cMercury.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cMercury.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cMercury.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
@@ -546,15 +526,11 @@ namespace ixtevik
 			{
 				cMercury.Draw(g,ViewX,ViewY,0.72,Color.Cyan,5.0f);
 
-				g.DrawString("水星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY + 8.0));
+				g.DrawString("水星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY + 8.0));
 			}
 
-			dAngle1 = cVenus.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cVenus.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cVenus.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cVenus.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
@@ -563,15 +539,11 @@ namespace ixtevik
 			{
 				cVenus.Draw(g,ViewX,ViewY,0.28,Color.Gold,10.0f);
 
-				g.DrawString("金星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY - 15.0));
+				g.DrawString("金星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY - 15.0));
 			}
 
-			dAngle1 = cMars.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cMars.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cMars.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cMars.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
@@ -580,97 +552,77 @@ namespace ixtevik
 			{
 				cMars.Draw(g,ViewX,ViewY,0.52, Color.Red,8.0f);
 
-				g.DrawString("火星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY + 8.0));
+				g.DrawString("火星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY + 8.0));
 			}
 
-			dAngle1 = cJupiter.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cJupiter.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cJupiter.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cJupiter.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
 			ViewY = (float)(pc.Y + cEarth.dViewY * nDrawLength / 2.0);
 			if(cEarth.dViewZ >= 0)
 			{
-				g.DrawString("木星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY - 15.0));
+				g.DrawString("木星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY - 15.0));
 
 				g.FillEllipse(System.Drawing.Brushes.BurlyWood,(float)(ViewX - 2.0 * 2),(float)(ViewY - 2.0 * 2),(float)(4.5 * 2),(float)(4.5 * 2));
 			}
 
-			dAngle1 = cSaturn.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cSaturn.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cSaturn.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cSaturn.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
 			ViewY = (float)(pc.Y + cEarth.dViewY * nDrawLength / 2.0);
 			if(cEarth.dViewZ >= 0)
 			{
-				g.DrawString("土星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY + 8.0));
+				g.DrawString("土星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 4.0 * 2.0),(float)(ViewY + 8.0));
 
 				g.FillEllipse(System.Drawing.Brushes.BurlyWood,(float)(ViewX - 1.5 * 2),(float)(ViewY - 1.5 * 2),(float)(3.5 * 2),(float)(3.5 * 2));
 				g.FillEllipse(System.Drawing.Brushes.BurlyWood,(float)(ViewX - 3.5 * 2),(float)(ViewY - 1.0 * 2),(float)(7.5 * 2),(float)(2.0 * 2));
 			}
 
-			dAngle1 = cNeptune.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cNeptune.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cNeptune.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cNeptune.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
 			ViewY = (float)(pc.Y + cEarth.dViewY * nDrawLength / 2.0);
 			if(cEarth.dViewZ >= 0)
 			{
-				g.DrawString("天王星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY - 15.0));
+				g.DrawString("天王星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY - 15.0));
 
 				g.FillEllipse(System.Drawing.Brushes.LawnGreen,(float)(ViewX - 1.5 * 2),(float)(ViewY - 1.5 * 2),(float)(3.5 * 2),(float)(3.5 * 2));
 			}
 
-			dAngle1 = cUranus.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cUranus.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cUranus.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cUranus.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
 			ViewY = (float)(pc.Y + cEarth.dViewY * nDrawLength / 2.0);
 			if(cEarth.dViewZ >= 0)
 			{
-				g.DrawString("海王星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY + 8.0));
+				g.DrawString("海王星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY + 8.0));
 
 				g.FillEllipse(System.Drawing.Brushes.LightBlue,(float)(ViewX - 1.5 * 2),(float)(ViewY - 1.5 * 2),(float)(3.5 * 2),(float)(3.5 * 2));
 			}
 
-			dAngle1 = cPluto.dViewAngleLong;
-			dAngle2 = dAngle1 * 12.0 / Math.PI;
-			dRightAscension = dAngle2;
-			dAngle1 = cPluto.dViewAngleLati;		// 赤緯
-			dAngle2 = dAngle1 * 180.0 / Math.PI;
-			dDeclination = dAngle2;
+			dRightAscension = cPluto.dViewAngleLong * 12.0 / Math.PI;
+			dDeclination = cPluto.dViewAngleLati * 180.0 / Math.PI;		// 赤緯
 			cEarth.GetAbs3DPosY(dRightAscension, dDeclination);
 			cEarth.GetView3DPos();
 			ViewX = (float)(pc.X + cEarth.dViewX * nDrawLength / 2.0);
 			ViewY = (float)(pc.Y + cEarth.dViewY * nDrawLength / 2.0);
 			if(cEarth.dViewZ >= 0)
 			{
-				g.DrawString("冥王星",drawStringFontNur6,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY - 15.0));
+				g.DrawString("冥王星",drawStringFont8,System.Drawing.Brushes.DarkOrange,(float)(ViewX - 6.0 * 2),(float)(ViewY - 15.0));
 
 				g.FillEllipse(System.Drawing.Brushes.Gray,(float)(ViewX - 1.0 * 2),(float)(ViewY - 1.0 * 2),(float)(2.5 * 2),(float)(2.5 * 2));
 			}
-			drawStringFontNur8.Dispose();
-			drawStringFontNur6.Dispose();
-			drawPenYellow.Dispose();
+			drawStringFont10.Dispose();
+			drawStringFont8.Dispose();
+			drawPenBlue.Dispose();
 			drawPenBlack.Dispose();
 			region.Dispose();
 		}
